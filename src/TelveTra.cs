@@ -34,17 +34,17 @@ public class TelveTra {
     [__Field(FieldType.Output, 0, 0, 0, false)]
     public int S_Position_4Byte;
     /// <summary>
-    /// Out: Status &apos;Encoder ok&apos; from SafePOSITION functionality from VSE
+    /// Out: Status 'Encoder ok' from SafePOSITION functionality from VSE
     /// </summary>
     [__Field(FieldType.Output, 0, 0, 0, false)]
     public bool S_Status_EncStatus;
     /// <summary>
-    /// Out: Status &apos;Drive Homed Status&apos; from SafePOSITION functionality from VSE
+    /// Out: Status 'Drive Homed Status' from SafePOSITION functionality from VSE
     /// </summary>
     [__Field(FieldType.Output, 0, 0, 0, false)]
     public bool S_Status_Homing;
     /// <summary>
-    /// Out: Status &apos;Real Speed Calculation Valid&apos; from SafePOSITION functionality from VSE
+    /// Out: Status 'Real Speed Calculation Valid' from SafePOSITION functionality from VSE
     /// </summary>
     [__Field(FieldType.Output, 0, 0, 0, false)]
     public bool S_Status_RSPValid;
